@@ -80,14 +80,16 @@ namespace DllTeclado
         /// </summary>
         public void LIMPA_LINHA(int linha)
         {
-            // The string holds 40 spaces, one for each display column.
-            DISP(linha, 1, "                                        ");
+            // DISP never sends a space, so a space is written at each of the 40 display columns.
+            for (int coluna = 1; coluna <= 40; coluna++)
+            {
+                DISP_CHAR(linha, coluna, " ");
+            }
             GOTOLC(linha, 1);
         }
         public void CLR_LINE(int linha)
         {
-            DISP(linha, 1, "                                        ");
-            GOTOLC(linha, 1);
+            LIMPA_LINHA(linha);
         }
         /// <summary>
         /// Both tokens are single commands with no "A0" prefix, unlike the cursor commands.
@@ -705,10 +707,11 @@ namespace DllTeclado
         }
         public void DISP_CENTER(long linha, string texto)
         {
-            // Integer division rounds the start column down. For "OLA" (length 3), (40 - 3) / 2 =
-            // 18, and DISP starts at column 18. Text longer than 40 characters gives a negative
-            // start, so its first characters land on columns GOTOLC has no case for.
-            int coluna = (40 - texto.Length) / 2;
+            // Integer division rounds the free columns on the left down, and columns count from 1.
+            // For "OLA" (length 3), (40 - 3) / 2 + 1 = 19, and DISP starts at column 19. Text longer
+            // than 40 characters does not fit, so some of its characters land on columns GOTOLC has
+            // no case for.
+            int coluna = (40 - texto.Length) / 2 + 1;
             // This only writes the computed column to the console and does not affect the display.
             Console.WriteLine(coluna);
             DISP(linha, coluna, texto);
