@@ -13,12 +13,15 @@ namespace DllTeclado
             // The callback is stored before the port opens, so it is already in place when the
             // first data arrives.
             this.callback = callback;
+            // A port opened by an earlier call is closed first, so it is not left held and reading.
+            PararLeituraPortaCOM();
             porta = new SerialPort(portaCOM, baudRate);
 
             try
             {
-                // If Open throws, the message is only printed. porta then stays assigned but
-                // closed, and every later send is silently skipped by EnviarCaractere.
+                // If Open throws, the message is printed and the exception is passed on to the
+                // caller. porta then stays assigned but closed, and later sends are skipped by
+                // EnviarCaractere.
                 porta.Open();
                 // The handler is attached only after Open succeeds. A failed open therefore never
                 // raises callbacks.
@@ -27,6 +30,7 @@ namespace DllTeclado
             catch (Exception ex)
             {
                 Console.WriteLine($"Ocorreu um erro: {ex.Message}");
+                throw;
             }
         }
         public void PararLeituraPortaCOM()

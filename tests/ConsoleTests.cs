@@ -21,10 +21,10 @@ namespace DllTeclado.Tests
         }
 
         [Fact]
-        public void PortaInexistenteImprimeOErroEDescartaOsEnvios()
+        public void PortaInexistenteImprimeOErroRepassaAExcecaoEDescartaOsEnvios()
         {
             var teclado = new Teclado();
-            teclado.IniciarLeituraPortaCOM("/nao/existe/ttyTeclado", 9600, teclado.ReceberDados);
+            Assert.ThrowsAny<Exception>(() => teclado.IniciarLeituraPortaCOM("/nao/existe/ttyTeclado", 9600, teclado.ReceberDados));
             Assert.Contains("Ocorreu um erro:", saida.ToString());
             teclado.CLD();
         }
