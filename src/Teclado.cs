@@ -728,7 +728,7 @@ namespace DllTeclado
             // cursor move, which makes the text independent of where the cursor was before.
             foreach (var c in texto)
             {
-                if (c.Equals(' '))
+                if (c == ' ')
                 {
                     cursor += 1;
                 }
@@ -745,14 +745,13 @@ namespace DllTeclado
             // written one position at a time, never as a single string.
             GOTOLC(linha, coluna);
             EnviarCaractere("08");
-            string hexadecimal;
             // Convert.ToChar(string) throws unless the string is exactly one character long. DISP
             // always passes c.ToString(), which meets that.
             int valor = Convert.ToChar(texto);
             // The character's code goes to the port as uppercase hex text, not as a raw byte. For
             // example, 'A' is 65, which is sent as "41". Codes above 0xFF produce more than two
             // digits, because "X2" only sets a minimum width.
-            hexadecimal = valor.ToString("X2");
+            string hexadecimal = valor.ToString("X2");
             Console.Write(hexadecimal);
             Thread.Sleep(1);
             // The "08" before and the "09" after wrap the character's code. Keep all three tokens
