@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Text;
 using System.Threading;
-using DllTeclado;
 
 namespace DllTeclado.Tests
 {
@@ -19,10 +18,11 @@ namespace DllTeclado.Tests
 
         public Terminal(Action<string> callback = null)
         {
+            string portaTerminal = Path.Combine(Pasta, "b");
             socat = Process.Start("socat",
-                $"pty,raw,echo=0,link={Pasta}/a pty,raw,echo=0,link={Pasta}/b");
-            Aguardar(() => File.Exists(PortaTeclado) && File.Exists(Path.Combine(Pasta, "b")));
-            porta = new SerialPort(Path.Combine(Pasta, "b"), 9600);
+                $"pty,raw,echo=0,link={PortaTeclado} pty,raw,echo=0,link={portaTerminal}");
+            Aguardar(() => File.Exists(PortaTeclado) && File.Exists(portaTerminal));
+            porta = new SerialPort(portaTerminal, 9600);
             porta.Open();
             Teclado.IniciarLeituraPortaCOM(PortaTeclado, 9600, callback);
         }
